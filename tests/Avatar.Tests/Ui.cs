@@ -80,6 +80,36 @@ namespace Avatar.Tests
                 Application.DoEvents();
         }
 
+        /// <summary>
+        /// Writes a 16 bit PCM WAV file in Dir: left samples 16384 (0.5), right samples 8192 (0.25).
+        /// </summary>
+        public string Wav(string name, double seconds, int rate = 8000)
+        {
+            string path = Path.Combine(Dir, name);
+            int frames = (int)(seconds * rate);
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(Encoding.ASCII.GetBytes("RIFF"));
+                w.Write(36 + frames * 4);
+                w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                w.Write(16);
+                w.Write((short)1);
+                w.Write((short)2);
+                w.Write(rate);
+                w.Write(rate * 4);
+                w.Write((short)4);
+                w.Write((short)16);
+                w.Write(Encoding.ASCII.GetBytes("data"));
+                w.Write(frames * 4);
+                for (int i = 0; i < frames; i++)
+                {
+                    w.Write((short)16384);
+                    w.Write((short)8192);
+                }
+            }
+            return path;
+        }
+
         public static string Scalar(string sql)
         {
             return DBHelper.GetDataTable(new StringBuilder(sql)).Rows[0][0].ToString();
