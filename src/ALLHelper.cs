@@ -5,6 +5,6 @@ namespace Avatar
         /// <summary>
         /// Whether the program is registered. Nothing registers it, so the unregistered limits stay.
         /// </summary>
-        public static bool IsLoveDollars { get; private set; }
+        public static bool IsLoveDollars { get; }
     }
 }

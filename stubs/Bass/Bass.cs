@@ -78,8 +78,8 @@ namespace Un4seen.Bass
         private static readonly Stopwatch watch = Stopwatch.StartNew();
         private static readonly BASS_DEVICEINFO[] devices =
         {
-            new BASS_DEVICEINFO { name = "No sound", driver = "" },
-            new BASS_DEVICEINFO { name = "Stand-in output (silent)", driver = "stubs" }
+            new BASS_DEVICEINFO { name = "No sound" },
+            new BASS_DEVICEINFO { name = "Stand-in output (silent)" }
         };
         private static readonly HashSet<int> initialized = new HashSet<int>();
         private static readonly Dictionary<int, Channel> channels = new Dictionary<int, Channel>();

@@ -46,12 +46,6 @@ namespace Un4seen.Bass
     public class BASS_DEVICEINFO
     {
         public string name;
-        public string driver;
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public class BASS_DX8_REVERB
