@@ -324,12 +324,11 @@ namespace Avatar
             }
 
             //含http的网络歌曲用流操作
-            if (filePath.IndexOf("http") != -1)
+            if (filePath.StartsWith("http://") || filePath.StartsWith("https://"))
             {
-                // Any path containing "http" anywhere is treated as a network stream, including
-                // local paths that merely contain that text. URL streams are not wrapped in a
-                // tempo stream, so tempo, sample rate and the reverb attributes do not apply to
-                // them.
+                // Only a path that starts as an http or https URL is a network stream. URL
+                // streams are not wrapped in a tempo stream, so tempo, sample rate and the
+                // reverb attributes do not apply to them.
                 Stream = Bass.BASS_StreamCreateURL(filePath, 0, BASSFlag.BASS_DEFAULT, null, IntPtr.Zero);
 
                 //播放流创建失败就给个提示
@@ -519,8 +518,7 @@ namespace Avatar
                     {
                         Bass.BASS_ChannelGetAttribute(Stream, BASSAttribute.BASS_ATTRIB_VOL, ref l);
                     }
-                    // The fade-out branch frees the stream and zeroes Stream. The other branch
-                    // frees it but keeps the old handle value in Stream.
+                    // Both branches free the stream, zero Stream and stop the timer.
                     Bass.BASS_ChannelStop(Stream); //播放停止
                     Bass.BASS_StreamFree(Stream); //播放资源释放
                     BassFx.BASS_FX_BPM_BeatFree(Stream);
@@ -535,6 +533,8 @@ namespace Avatar
                     Bass.BASS_ChannelStop(Stream); //播放停止
                     Bass.BASS_StreamFree(Stream); //播放资源释放
                     BassFx.BASS_FX_BPM_BeatFree(Stream);
+                    Stream = 0; //置空
+                    tmrBASS.Stop();
                 }
             }
         }
@@ -547,7 +547,10 @@ namespace Avatar
         {
             //启用歌曲淡入，并且不是人声淡出状态
             if (IsAutoFadeIn && !IsTalkFade)
+            {
+                Bass.BASS_ChannelSetAttribute(Stream, BASSAttribute.BASS_ATTRIB_VOL, 0);
                 Bass.BASS_ChannelSlideAttribute(Stream, BASSAttribute.BASS_ATTRIB_VOL, 1, (int)(FadeInTime * 1000));
+            }
         }
 
         /// <summary>
@@ -763,8 +766,8 @@ namespace Avatar
                 peakR = 32768;
 
             // This is the root mean square over the per-channel sample count. When nothing was
-            // read, it divides 0 by 0 and returns NaN, not 0.
-            return Math.Sqrt(rms / (floatArrayLength / 2));
+            // read, it is 0.
+            return Math.Sqrt(rms / Math.Max(1, floatArrayLength / 2));
         }
 
 

@@ -147,7 +147,8 @@ namespace Avatar
             if (due < 0)
             {
                 if (playingId.Length > 0) BASSHelper.Stop();
-                playingId = playingTitle = "";
+                playingId = playingTitle = lblPlaying.Text = "";
+                picSpectrum.Image = null;
                 return;
             }
             if (DgvHelper.GetString(dgvPlay, due, "Id") != playingId)

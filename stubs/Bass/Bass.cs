@@ -196,6 +196,7 @@ namespace Un4seen.Bass
             byte[] data;
             try
             {
+                if (new Uri(url).IsFile) throw new WebException("not a network URL");
                 using (WebClient client = new WebClient())
                     data = client.DownloadData(url);
             }

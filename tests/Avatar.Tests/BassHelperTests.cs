@@ -16,7 +16,7 @@ namespace Avatar.Tests
 
         public void Dispose()
         {
-            BASSHelper.IsAutoFadeOut = BASSHelper.IsTalkFade = BASSHelper.IsEnableEQ = false;
+            BASSHelper.IsAutoFadeIn = BASSHelper.IsAutoFadeOut = BASSHelper.IsTalkFade = BASSHelper.IsEnableEQ = false;
             BASSHelper.CurTempo = BASSHelper.DEF_TEMPO;
             BASSHelper.CurSampleRate = BASSHelper.DEF_SAMPLERATE;
             BASSHelper.CurReverb = BASSHelper.DEF_REVERB;
@@ -74,6 +74,20 @@ namespace Avatar.Tests
             Assert.True(watch.ElapsedMilliseconds >= 190);
             Assert.Equal(0, BASSHelper.Stream);
             Assert.Equal(PlayStates.Stopped, BASSHelper.PlayState);
+        }
+
+        [Fact]
+        public void AutoFadeInRisesFromSilenceOnPlayAndResume()
+        {
+            BASSHelper.IsAutoFadeIn = true;
+            BASSHelper.FadeInTime = 0.2m;
+            Play();
+            Assert.True(Attribute(BASSAttribute.BASS_ATTRIB_VOL) < 0.5f);
+            Ui.Wait(250);
+            Assert.Equal(1, Attribute(BASSAttribute.BASS_ATTRIB_VOL));
+            BASSHelper.Pause();
+            BASSHelper.Play(false, false);
+            Assert.True(Attribute(BASSAttribute.BASS_ATTRIB_VOL) < 0.5f);
         }
 
         [Fact]
