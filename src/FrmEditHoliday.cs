@@ -77,9 +77,9 @@ namespace Avatar
             builder.Append(" where Id  =" + Holiday.Id + ";");
             if (DBHelper.Update(builder))
             {
-                MT.Ok("修改成功", new object[0]);
+                MT.Ok("修改成功");
                 FrmMain.Instance.InitHoliday();
-                base.Close();
+                this.Close();
             }
         }
 
@@ -90,13 +90,13 @@ namespace Avatar
             Holiday.EndDate = this.deEndDate.Text;
             if (Holiday.Title.Length == 0)
             {
-                MT.Error("请填写节假日名称", new object[0]);
+                MT.Error("请填写节假日名称");
                 this.txtTitle.Focus();
                 return false;
             }
             if (this.deBeginDate.DateTime > this.deEndDate.DateTime)
             {
-                MT.Error("起始日期不能大于结束日期", new object[0]);
+                MT.Error("起始日期不能大于结束日期");
                 this.deBeginDate.Focus();
                 return false;
             }
@@ -114,7 +114,7 @@ namespace Avatar
         {
             if (e.KeyCode == Keys.Escape)
             {
-                base.Close();
+                this.Close();
             }
         }
 
@@ -162,7 +162,7 @@ namespace Avatar
             this.layoutControlItem2.BeginInit();
             this.layoutControlItem4.BeginInit();
             this.layoutControlItem5.BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.layoutControl1.Controls.Add(this.btnOK);
             this.layoutControl1.Controls.Add(this.txtTitle);
             this.layoutControl1.Controls.Add(this.deEndDate);
@@ -172,110 +172,110 @@ namespace Avatar
             this.layoutControl1.Location = new Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
             this.layoutControl1.Root = this.layoutControlGroup1;
-            this.layoutControl1.Size = new Size(0x1bf, 0x142);
+            this.layoutControl1.Size = new Size(447, 322);
             this.layoutControl1.TabIndex = 0;
             this.layoutControl1.Text = "layoutControl1";
             this.btnOK.ImageOptions.Image = (Image) resources.GetObject("btnOK.ImageOptions.Image");
-            this.btnOK.Location = new Point(0xa3, 0x99);
-            this.btnOK.MaximumSize = new Size(120, 0x22);
-            this.btnOK.MinimumSize = new Size(120, 0x22);
+            this.btnOK.Location = new Point(163, 153);
+            this.btnOK.MaximumSize = new Size(120, 34);
+            this.btnOK.MinimumSize = new Size(120, 34);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(120, 0x22);
+            this.btnOK.Size = new Size(120, 34);
             this.btnOK.StyleController = this.layoutControl1;
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "确定";
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.txtTitle.Location = new Point(0x70, 14);
+            this.txtTitle.Location = new Point(112, 14);
             this.txtTitle.Name = "txtTitle";
-            this.txtTitle.Size = new Size(0x141, 0x1c);
+            this.txtTitle.Size = new Size(321, 28);
             this.txtTitle.StyleController = this.layoutControl1;
             this.txtTitle.TabIndex = 1;
             this.deEndDate.EditValue = null;
-            this.deEndDate.Location = new Point(0x70, 0x56);
+            this.deEndDate.Location = new Point(112, 86);
             this.deEndDate.Name = "deEndDate";
             this.deEndDate.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
             this.deEndDate.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            this.deEndDate.Size = new Size(0x141, 0x1c);
+            this.deEndDate.Size = new Size(321, 28);
             this.deEndDate.StyleController = this.layoutControl1;
             this.deEndDate.TabIndex = 2;
             this.deBeginDate.EditValue = null;
-            this.deBeginDate.Location = new Point(0x70, 50);
+            this.deBeginDate.Location = new Point(112, 50);
             this.deBeginDate.Name = "deBeginDate";
             this.deBeginDate.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
             this.deBeginDate.Properties.CalendarTimeProperties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            this.deBeginDate.Size = new Size(0x141, 0x1c);
+            this.deBeginDate.Size = new Size(321, 28);
             this.deBeginDate.StyleController = this.layoutControl1;
             this.deBeginDate.TabIndex = 3;
             this.lblMsg.Appearance.ForeColor = Color.Red;
             this.lblMsg.Appearance.Options.UseForeColor = true;
-            this.lblMsg.Location = new Point(0x70, 0x7a);
+            this.lblMsg.Location = new Point(112, 122);
             this.lblMsg.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.lblMsg.Name = "lblMsg";
-            this.lblMsg.Size = new Size(0x141, 0x17);
+            this.lblMsg.Size = new Size(321, 23);
             this.lblMsg.StyleController = this.layoutControl1;
             this.lblMsg.TabIndex = 6;
             this.layoutControlGroup1.EnableIndentsWithoutBorders = DefaultBoolean.True;
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem1, this.emptySpaceItem1, this.layoutControlItem3, this.layoutControlItem2, this.layoutControlItem4, this.layoutControlItem5 });
             this.layoutControlGroup1.Name = "layoutControlGroup1";
-            this.layoutControlGroup1.Size = new Size(0x1bf, 0x142);
+            this.layoutControlGroup1.Size = new Size(447, 322);
             this.layoutControlGroup1.TextVisible = false;
             this.layoutControlItem1.Control = this.deBeginDate;
-            this.layoutControlItem1.Location = new Point(0, 0x24);
+            this.layoutControlItem1.Location = new Point(0, 36);
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Size = new Size(0x1ab, 0x24);
+            this.layoutControlItem1.Size = new Size(427, 36);
             this.layoutControlItem1.Spacing = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             this.layoutControlItem1.Text = "起始日期";
-            this.layoutControlItem1.TextSize = new Size(0x5f, 0x17);
+            this.layoutControlItem1.TextSize = new Size(95, 23);
             this.emptySpaceItem1.AllowHotTrack = false;
-            this.emptySpaceItem1.Location = new Point(0, 0xb5);
+            this.emptySpaceItem1.Location = new Point(0, 181);
             this.emptySpaceItem1.Name = "emptySpaceItem1";
-            this.emptySpaceItem1.Size = new Size(0x1ab, 0x79);
+            this.emptySpaceItem1.Size = new Size(427, 121);
             this.emptySpaceItem1.TextSize = new Size(0, 0);
             this.layoutControlItem3.Control = this.txtTitle;
             this.layoutControlItem3.Location = new Point(0, 0);
             this.layoutControlItem3.Name = "layoutControlItem3";
-            this.layoutControlItem3.Size = new Size(0x1ab, 0x24);
+            this.layoutControlItem3.Size = new Size(427, 36);
             this.layoutControlItem3.Spacing = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             this.layoutControlItem3.Text = "节假日名称";
-            this.layoutControlItem3.TextSize = new Size(0x5f, 0x17);
+            this.layoutControlItem3.TextSize = new Size(95, 23);
             this.layoutControlItem2.Control = this.deEndDate;
-            this.layoutControlItem2.Location = new Point(0, 0x48);
+            this.layoutControlItem2.Location = new Point(0, 72);
             this.layoutControlItem2.Name = "layoutControlItem2";
-            this.layoutControlItem2.Size = new Size(0x1ab, 0x24);
+            this.layoutControlItem2.Size = new Size(427, 36);
             this.layoutControlItem2.Spacing = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             this.layoutControlItem2.Text = "结束日期";
-            this.layoutControlItem2.TextSize = new Size(0x5f, 0x17);
+            this.layoutControlItem2.TextSize = new Size(95, 23);
             this.layoutControlItem4.Control = this.btnOK;
             this.layoutControlItem4.ControlAlignment = ContentAlignment.MiddleCenter;
-            this.layoutControlItem4.Location = new Point(0, 0x8b);
+            this.layoutControlItem4.Location = new Point(0, 139);
             this.layoutControlItem4.Name = "layoutControlItem4";
-            this.layoutControlItem4.Size = new Size(0x1ab, 0x2a);
+            this.layoutControlItem4.Size = new Size(427, 42);
             this.layoutControlItem4.Spacing = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             this.layoutControlItem4.TextSize = new Size(0, 0);
             this.layoutControlItem4.TextVisible = false;
             this.layoutControlItem5.Control = this.lblMsg;
             this.layoutControlItem5.CustomizationFormText = "提示信息";
-            this.layoutControlItem5.Location = new Point(0, 0x6c);
+            this.layoutControlItem5.Location = new Point(0, 108);
             this.layoutControlItem5.Name = "layoutControlItem5";
-            this.layoutControlItem5.Size = new Size(0x1ab, 0x1f);
+            this.layoutControlItem5.Size = new Size(427, 31);
             this.layoutControlItem5.Spacing = new DevExpress.XtraLayout.Utils.Padding(2, 2, 2, 2);
             this.layoutControlItem5.Text = "提示信息";
-            this.layoutControlItem5.TextSize = new Size(0x5f, 0x17);
-            base.AutoScaleDimensions = new SizeF(10f, 22f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x1bf, 0x142);
-            base.Controls.Add(this.layoutControl1);
-            base.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.KeyPreview = true;
-            base.Margin = new System.Windows.Forms.Padding(4);
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "FrmEditHoliday";
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.layoutControlItem5.TextSize = new Size(95, 23);
+            this.AutoScaleDimensions = new SizeF(10f, 22f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(447, 322);
+            this.Controls.Add(this.layoutControl1);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmEditHoliday";
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "编辑节假日";
-            base.Load += new EventHandler(this.FrmEditHoliday_Load);
-            base.KeyDown += new KeyEventHandler(this.FrmEditHoliday_KeyDown);
+            this.Load += new EventHandler(this.FrmEditHoliday_Load);
+            this.KeyDown += new KeyEventHandler(this.FrmEditHoliday_KeyDown);
             this.layoutControl1.EndInit();
             this.layoutControl1.ResumeLayout(false);
             this.txtTitle.Properties.EndInit();
@@ -290,7 +290,7 @@ namespace Avatar
             this.layoutControlItem2.EndInit();
             this.layoutControlItem4.EndInit();
             this.layoutControlItem5.EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }
