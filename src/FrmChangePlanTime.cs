@@ -22,8 +22,8 @@ namespace Avatar
         private LayoutControlItem layoutControlItem3;
         private LabelControl lblMsg;
         private LayoutControlItem layoutControlItem4;
-        private RadioButton rbtn2;
-        private RadioButton rbtn1;
+        private RadioButton rbtnLater;
+        private RadioButton rbtnEarlier;
         private LayoutControlItem layoutControlItem5;
         private LayoutControlItem layoutControlItem6;
         private IContainer components = null;
@@ -62,9 +62,8 @@ namespace Avatar
                     PlayX.EndTime = DgvHelper.GetString(FrmMain.Instance.dgvPlay, i, "EndTime");
 
                     DateTime dt;
-                    // rbtn1 moves plays earlier. rbtn2 is checked by default, so later is the
-                    // default direction.
-                    if (rbtn1.Checked)
+                    // rbtnLater is checked by default, so later is the default direction.
+                    if (rbtnEarlier.Checked)
                     {
                         // Only the clock part is kept, so times wrap past midnight: 23:58 moved
                         // later by 5 becomes 00:03.
@@ -123,8 +122,8 @@ namespace Avatar
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmChangePlanTime));
             this.layoutControl1 = new LayoutControl();
-            this.rbtn2 = new RadioButton();
-            this.rbtn1 = new RadioButton();
+            this.rbtnLater = new RadioButton();
+            this.rbtnEarlier = new RadioButton();
             this.lblMsg = new LabelControl();
             this.btnOK = new SimpleButton();
             this.udMinute = new NumericUpDown();
@@ -147,8 +146,8 @@ namespace Avatar
             // 
             // layoutControl1
             // 
-            this.layoutControl1.Controls.Add(this.rbtn2);
-            this.layoutControl1.Controls.Add(this.rbtn1);
+            this.layoutControl1.Controls.Add(this.rbtnLater);
+            this.layoutControl1.Controls.Add(this.rbtnEarlier);
             this.layoutControl1.Controls.Add(this.lblMsg);
             this.layoutControl1.Controls.Add(this.btnOK);
             this.layoutControl1.Controls.Add(this.udMinute);
@@ -162,25 +161,25 @@ namespace Avatar
             this.layoutControl1.TabIndex = 0;
             this.layoutControl1.Text = "layoutControl1";
             // 
-            // rbtn2
+            // rbtnLater
             // 
-            this.rbtn2.Checked = true;
-            this.rbtn2.Location = new Point(253, 12);
-            this.rbtn2.Name = "rbtn2";
-            this.rbtn2.Size = new Size(237, 31);
-            this.rbtn2.TabIndex = 8;
-            this.rbtn2.TabStop = true;
-            this.rbtn2.Text = "整体延迟";
-            this.rbtn2.UseVisualStyleBackColor = true;
+            this.rbtnLater.Checked = true;
+            this.rbtnLater.Location = new Point(253, 12);
+            this.rbtnLater.Name = "rbtnLater";
+            this.rbtnLater.Size = new Size(237, 31);
+            this.rbtnLater.TabIndex = 8;
+            this.rbtnLater.TabStop = true;
+            this.rbtnLater.Text = "整体延迟";
+            this.rbtnLater.UseVisualStyleBackColor = true;
             // 
-            // rbtn1
+            // rbtnEarlier
             // 
-            this.rbtn1.Location = new Point(91, 12);
-            this.rbtn1.Name = "rbtn1";
-            this.rbtn1.Size = new Size(158, 31);
-            this.rbtn1.TabIndex = 7;
-            this.rbtn1.Text = "整体提前";
-            this.rbtn1.UseVisualStyleBackColor = true;
+            this.rbtnEarlier.Location = new Point(91, 12);
+            this.rbtnEarlier.Name = "rbtnEarlier";
+            this.rbtnEarlier.Size = new Size(158, 31);
+            this.rbtnEarlier.TabIndex = 7;
+            this.rbtnEarlier.Text = "整体提前";
+            this.rbtnEarlier.UseVisualStyleBackColor = true;
             // 
             // lblMsg
             // 
@@ -264,7 +263,7 @@ namespace Avatar
             // 
             // layoutControlItem5
             // 
-            this.layoutControlItem5.Control = this.rbtn1;
+            this.layoutControlItem5.Control = this.rbtnEarlier;
             this.layoutControlItem5.Location = new Point(0, 0);
             this.layoutControlItem5.Name = "layoutControlItem5";
             this.layoutControlItem5.Size = new Size(241, 35);
@@ -273,7 +272,7 @@ namespace Avatar
             // 
             // layoutControlItem6
             // 
-            this.layoutControlItem6.Control = this.rbtn2;
+            this.layoutControlItem6.Control = this.rbtnLater;
             this.layoutControlItem6.Location = new Point(241, 0);
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.layoutControlItem6.Size = new Size(241, 35);

@@ -67,7 +67,7 @@ namespace Avatar.Tests
                 {
                     Ui.Get<SimpleButton>(dialog, "btnOK").PerformClick();
                     Assert.Equal("08:05:00 08:05:10 00:03:00 00:04:00", Ui.Scalar("select group_concat(BeginTime || ' ' || EndTime, ' ') from (select * from tb_Play order by Id)"));
-                    Ui.Get<RadioButton>(dialog, "rbtn1").Checked = true;
+                    Ui.Get<RadioButton>(dialog, "rbtnEarlier").Checked = true;
                     Ui.Get<NumericUpDown>(dialog, "udMinute").Value = 10;
                     Ui.Get<SimpleButton>(dialog, "btnOK").PerformClick();
                     Assert.Equal("调整成功", Ui.Get<LabelControl>(dialog, "lblMsg").Text);
