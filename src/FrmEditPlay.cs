@@ -22,7 +22,7 @@ namespace Avatar
         {
             if(rgrpPlayMode.SelectedIndex==0)
             {
-                openFileDialog1.Filter = "音乐文件(*.ape,*.flac,*.mp3,*.mp2,*.mp1,*.ogg,*.wav,*.aiff,*.m4a)|*.ape;*.flac;*.mp3;*.mp2;*.mp1;*.ogg;*.wav;*.aiff;*.m4a|全部文件(*.*)|*.*";
+                openFileDialog1.Filter = BASSHelper.SUPPORT_EXT;
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     txtFilePath.Text = openFileDialog1.FileName;
             }
@@ -121,7 +121,7 @@ namespace Avatar
                 MT.Error("音乐文件名称不能有单引号，请重新命名");
                 return false;
             }
-            if (rgrpPlayMode.SelectedIndex == 0 && !System.IO.File.Exists(txtFilePath.Text))
+            if (rgrpPlayMode.SelectedIndex == 0 && !File.Exists(txtFilePath.Text))
             {
                 MT.Error("音乐文件不存在");
                 return false;
