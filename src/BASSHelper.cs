@@ -344,9 +344,9 @@ namespace Avatar
                     Stream = 0;
                     return;
                 }
-                FileInfo fiExes = new FileInfo(filePath);
+                FileInfo fileInfo = new FileInfo(filePath);
                 //判断音乐格式，采样率解码时判断错误会有静电音效
-                switch (fiExes.Extension)
+                switch (fileInfo.Extension)
                 {
                     case ".ape":
                         // Every local file is opened as a decode-only float stream, because
@@ -397,8 +397,8 @@ namespace Avatar
             // and leaves Stream at 0.
             if (!File.Exists(FilePath)) return;
 
-            FileInfo fiExes = new FileInfo(FilePath);
-            switch (fiExes.Extension)
+            FileInfo fileInfo = new FileInfo(FilePath);
+            switch (fileInfo.Extension)
             {
                 case ".ape":
                     Stream = BassApe.BASS_APE_StreamCreateFile(filePath, 0, 0, BASSFlag.BASS_SAMPLE_FLOAT | BASSFlag.BASS_STREAM_DECODE);
@@ -422,12 +422,12 @@ namespace Avatar
 
             //播放混响处理，用混响播放的话，播放时间要比文件时间长一些
             ReverbHandle = Bass.BASS_ChannelSetFX(Stream, BASSFXType.BASS_FX_DX8_REVERB, 0);
-            BASS_DX8_REVERB effectReverb3 = new BASS_DX8_REVERB();
+            BASS_DX8_REVERB effectReverb = new BASS_DX8_REVERB();
             // The mix is the cube of CurReverb scaled by -0.012. For example, CurReverb 20 gives
             // -0.012 × 8000 = -96, and CurReverb 0 gives 0. Larger values push the mix further
             // negative.
-            effectReverb3.fReverbMix = -0.012f * CurReverb * CurReverb * CurReverb;
-            Bass.BASS_FXSetParameters(ReverbHandle, effectReverb3);
+            effectReverb.fReverbMix = -0.012f * CurReverb * CurReverb * CurReverb;
+            Bass.BASS_FXSetParameters(ReverbHandle, effectReverb);
 
             // The EQ is attached after reverb, so its ten bands come later in the channel's effect
             // chain at equal priority 0.
@@ -756,11 +756,11 @@ namespace Avatar
             // Float peaks are scaled to the 16-bit range and capped at 32768 because float samples
             // can go above 1.0. For example, 0.5 → 16384. Only positive samples count toward the
             // peak.
-            peakL = (int)Math.Round((double)(32768F * peakLF));
+            peakL = (int)Math.Round(32768F * peakLF);
             //不能超过理论最大值
             if (peakL > 32768)
                 peakL = 32768;
-            peakR = (int)Math.Round((double)(32768F * peakRF));
+            peakR = (int)Math.Round(32768F * peakRF);
             //不能超过理论最大值
             if (peakR > 32768)
                 peakR = 32768;
@@ -986,11 +986,11 @@ namespace Avatar
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        public static bool LoadBasic(string path)
+        public static bool LoadPlugin(string path)
         {
             // The return value is the plugin handle, and 0 means the load failed.
-            int window = Bass.BASS_PluginLoad(path);
-            if (window != 0)
+            int handle = Bass.BASS_PluginLoad(path);
+            if (handle != 0)
             {
                 return true;
             }
@@ -1020,236 +1020,236 @@ namespace Avatar
         public static bool ShowBASSError(int index = 0)
         {
             //返回当前Bass错误
-            switch ((int)Bass.BASS_ErrorGetCode())
+            switch (Bass.BASS_ErrorGetCode())
             {
-                case (int)BASSError.BASS_ERROR_UNKNOWN://未知错误
+                case BASSError.BASS_ERROR_UNKNOWN://未知错误
                     MT.Error(index.ToString() + " - ShowBASSError：Some other mystery error\t");
                     break;
 
-                case (int)BASSError.BASS_OK:
+                case BASSError.BASS_OK:
                     break;
 
-                case (int)BASSError.BASS_ERROR_MEM://加载内存错误
+                case BASSError.BASS_ERROR_MEM://加载内存错误
                     MT.Error(index.ToString() + " - ShowBASSError：Memory error ");
                     break;
 
-                case (int)BASSError.BASS_ERROR_FILEOPEN://打开文件失败
+                case BASSError.BASS_ERROR_FILEOPEN://打开文件失败
                     MT.Error(index.ToString() + " - ShowBASSError：Can't open the file\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_DRIVER://找不到驱动程序
+                case BASSError.BASS_ERROR_DRIVER://找不到驱动程序
                     MT.Error(index.ToString() + " - ShowBASSError：Can't find a free/valid driver\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_BUFLOST://示例缓冲区丢失
+                case BASSError.BASS_ERROR_BUFLOST://示例缓冲区丢失
                     MT.Error(index.ToString() + " - ShowBASSError：The sample buffer was lost\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_HANDLE://无效的手柄
+                case BASSError.BASS_ERROR_HANDLE://无效的手柄
                     MT.Error(index.ToString() + " - ShowBASSError：Invalid handle\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_FORMAT://不支持的样本格式
+                case BASSError.BASS_ERROR_FORMAT://不支持的样本格式
                     MT.Error(index.ToString() + " - ShowBASSError：Unsupported sample format\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_POSITION://无效的职位
+                case BASSError.BASS_ERROR_POSITION://无效的职位
                     MT.Error(index.ToString() + " - ShowBASSError：Invalid playback position\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_INIT://BASS_Init尚未成功返回
+                case BASSError.BASS_ERROR_INIT://BASS_Init尚未成功返回
                     MT.Error(index.ToString() + " - ShowBASSError：BASS_Init has not been successfully called\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_START://BASS_Start还没有成功返回
+                case BASSError.BASS_ERROR_START://BASS_Start还没有成功返回
                     MT.Error(index.ToString() + " - ShowBASSError：BASS_Start has not been successfully called\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOCD://没有CD在驱动器
+                case BASSError.BASS_ERROR_NOCD://没有CD在驱动器
                     MT.Error(index.ToString() + " - ShowBASSError：No CD in drive\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_CDTRACK://无效的CD音轨
+                case BASSError.BASS_ERROR_CDTRACK://无效的CD音轨
                     MT.Error(index.ToString() + " - ShowBASSError：Invalid track number\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_ALREADY://已经初始化/暂停/等等
+                case BASSError.BASS_ERROR_ALREADY://已经初始化/暂停/等等
                     MT.Error(index.ToString() + " - ShowBASSError：Already initialized/paused/whatever\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOPAUSE://不暂停
+                case BASSError.BASS_ERROR_NOPAUSE://不暂停
                     MT.Error(index.ToString() + " - ShowBASSError：Not paused\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOTAUDIO://不是一个音频轨道
+                case BASSError.BASS_ERROR_NOTAUDIO://不是一个音频轨道
                     MT.Error(index.ToString() + " - ShowBASSError：Not an audio track\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOCHAN://无法获取空闲通道
+                case BASSError.BASS_ERROR_NOCHAN://无法获取空闲通道
                     MT.Error(index.ToString() + " - ShowBASSError：Can't get a free channel\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_ILLTYPE://指定了一个非法的类型
+                case BASSError.BASS_ERROR_ILLTYPE://指定了一个非法的类型
                     MT.Error(index.ToString() + " - ShowBASSError：An illegal type was specified\t");
                     break;
 
 
-                case (int)BASSError.BASS_ERROR_ILLPARAM://指定了一个非法参数
+                case BASSError.BASS_ERROR_ILLPARAM://指定了一个非法参数
                     MT.Error(index.ToString() + " - ShowBASSError：An illegal parameter was specified\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NO3D://没有3D支持
+                case BASSError.BASS_ERROR_NO3D://没有3D支持
                     MT.Error(index.ToString() + " - ShowBASSError：No 3D support\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOEAX:// 没有的EAX支持
+                case BASSError.BASS_ERROR_NOEAX:// 没有的EAX支持
                     MT.Error(index.ToString() + " - ShowBASSError：No EAX support\t");
                     break;
 
 
-                case (int)BASSError.BASS_ERROR_DEVICE://非法设备号
+                case BASSError.BASS_ERROR_DEVICE://非法设备号
                     MT.Error(index.ToString() + " - ShowBASSError：Illegal device number\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOPLAY://不玩
+                case BASSError.BASS_ERROR_NOPLAY://不玩
                     MT.Error(index.ToString() + " - ShowBASSError：Not playing\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_FREQ://非法采样率
+                case BASSError.BASS_ERROR_FREQ://非法采样率
                     MT.Error(index.ToString() + " - ShowBASSError：Illegal sample rate\t");
                     break;
 
 
-                case (int)BASSError.BASS_ERROR_NOTFILE://流不是文件流
+                case BASSError.BASS_ERROR_NOTFILE://流不是文件流
                     MT.Error(index.ToString() + " - ShowBASSError：The stream is not a file stream\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOHW://没有硬件声音可用
+                case BASSError.BASS_ERROR_NOHW://没有硬件声音可用
                     MT.Error(index.ToString() + " - ShowBASSError：No hardware voices available\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_EMPTY://@MOD音乐没有序列数据
+                case BASSError.BASS_ERROR_EMPTY://@MOD音乐没有序列数据
                     MT.Error(index.ToString() + " - ShowBASSError：The MOD music has no sequence data\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NONET://无法打开互联网连接
+                case BASSError.BASS_ERROR_NONET://无法打开互联网连接
                     MT.Error(index.ToString() + " - ShowBASSError：No internet connection could be opened\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_CREATE://无法创建文件
+                case BASSError.BASS_ERROR_CREATE://无法创建文件
                     MT.Error(index.ToString() + " - ShowBASSError：Couldn't create the file\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOFX://效果是不可用的
+                case BASSError.BASS_ERROR_NOFX://效果是不可用的
                     MT.Error(index.ToString() + " - ShowBASSError：Effects are not available\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_PLAYING://该频道播放
+                case BASSError.BASS_ERROR_PLAYING://该频道播放
                     MT.Error(index.ToString() + " - ShowBASSError：The channel is playing\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_NOTAVAIL://所请求的数据是不可用的
+                case BASSError.BASS_ERROR_NOTAVAIL://所请求的数据是不可用的
                     MT.Error(index.ToString() + " - ShowBASSError：Requested data is not available\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_DECODE://信道是一个“解码通道”
+                case BASSError.BASS_ERROR_DECODE://信道是一个“解码通道”
                     MT.Error(index.ToString() + " - ShowBASSError：The channel is a 'decoding channel'\t");
                     break;
 
 
-                case (int)BASSError.BASS_ERROR_DX://没有足够的直达X版本安装
+                case BASSError.BASS_ERROR_DX://没有足够的直达X版本安装
                     MT.Error(index.ToString() + " - ShowBASSError：A sufficient DirectX version is not installed\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_TIMEOUT://连接超时
+                case BASSError.BASS_ERROR_TIMEOUT://连接超时
                     MT.Error(index.ToString() + " - ShowBASSError：Connection timedout\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_FILEFORM://不支持的文件格式
+                case BASSError.BASS_ERROR_FILEFORM://不支持的文件格式
                     MT.Error(index.ToString() + " - ShowBASSError：Unsupported file format\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_SPEAKER://不可用
+                case BASSError.BASS_ERROR_SPEAKER://不可用
                     MT.Error(index.ToString() + " - ShowBASSError：Unavailable speaker\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_VERSION://无效的BASS版本（用于插件）
+                case BASSError.BASS_ERROR_VERSION://无效的BASS版本（用于插件）
                     MT.Error(index.ToString() + " - ShowBASSError：Invalid BASS version (used by add-ons)\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_CODEC://编解码器不可用/不支持
+                case BASSError.BASS_ERROR_CODEC://编解码器不可用/不支持
                     MT.Error(index.ToString() + " - ShowBASSError：Codec is not available/supported\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_ENDED://渠道/文件已经结束
+                case BASSError.BASS_ERROR_ENDED://渠道/文件已经结束
                     MT.Error(index.ToString() + " - ShowBASSError：The channel/file has ended\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_BUSY://设备正忙（即通过另一个进程的“独家”的使用）
+                case BASSError.BASS_ERROR_BUSY://设备正忙（即通过另一个进程的“独家”的使用）
                     MT.Error(index.ToString() + " - ShowBASSError：The device is busy (eg. in \"exclusive\" use by another process)\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WMA_LICENSE://该文件受版权保护@ BassWma
+                case BASSError.BASS_ERROR_WMA_LICENSE://该文件受版权保护@ BassWma
                     MT.Error(index.ToString() + " - ShowBASSError：BassWma: the file is protected\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WMA_WM9://需要WM9
+                case BASSError.BASS_ERROR_WMA_WM9://需要WM9
                     MT.Error(index.ToString() + " - ShowBASSError：BassWma: WM9 is required\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WMA_DENIED://access denied
+                case BASSError.BASS_ERROR_WMA_DENIED://access denied
                     MT.Error(index.ToString() + " - ShowBASSError：BassWma: access denied (user/pass is invalid)\t");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WMA_CODEC://没有编解码器可安装
+                case BASSError.BASS_ERROR_WMA_CODEC://没有编解码器可安装
                     MT.Error(index.ToString() + " - ShowBASSError：BassWma: no appropriate codec is installed");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WMA_INDIVIDUAL://需要个性化
+                case BASSError.BASS_ERROR_WMA_INDIVIDUAL://需要个性化
                     MT.Error(index.ToString() + " - ShowBASSError：BassWma: individualization is needed");
                     break;
 
-                case (int)BASSError.BASS_ERROR_ACM_CANCEL://ACM编解码器选择取消
+                case BASSError.BASS_ERROR_ACM_CANCEL://ACM编解码器选择取消
                     MT.Error(index.ToString() + " - ShowBASSError：BassEnc: ACM codec selection cancelled");
                     break;
 
-                case (int)BASSError.BASS_ERROR_CAST_DENIED://拒绝访问（密码无效）
+                case BASSError.BASS_ERROR_CAST_DENIED://拒绝访问（密码无效）
                     MT.Error(index.ToString() + " - ShowBASSError：BassEnc: Access denied (invalid password)");
                     break;
 
-                case (int)BASSError.BASS_VST_ERROR_NOINPUTS://VST效果没有输入
+                case BASSError.BASS_VST_ERROR_NOINPUTS://VST效果没有输入
                     MT.Error(index.ToString() + " - ShowBASSError：BassVst: the given effect has no inputs and is probably a VST instrument and no effect\t");
                     break;
 
-                case (int)BASSError.BASS_VST_ERROR_NOOUTPUTS://VST效果没有输出
+                case BASSError.BASS_VST_ERROR_NOOUTPUTS://VST效果没有输出
                     MT.Error(index.ToString() + " - ShowBASSError：BassVst: the given effect has no outputs");
                     break;
 
-                case (int)BASSError.BASS_VST_ERROR_NOREALTIME://VST效果不支持实时处理
+                case BASSError.BASS_VST_ERROR_NOREALTIME://VST效果不支持实时处理
                     MT.Error(index.ToString() + " - ShowBASSError：BassVst: the given effect does not support realtime processing");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WASAPI://WASAPI不可用
+                case BASSError.BASS_ERROR_WASAPI://WASAPI不可用
                     MT.Error(index.ToString() + " - ShowBASSError：BASSWASAPI: no WASAPI available");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WASAPI_BUFFER://缓冲区大小无效
+                case BASSError.BASS_ERROR_WASAPI_BUFFER://缓冲区大小无效
                     MT.Error(index.ToString() + " - ShowBASSError：BASSWASAPI: buffer size is invalid");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WASAPI_CATEGORY://无法设置类别
+                case BASSError.BASS_ERROR_WASAPI_CATEGORY://无法设置类别
                     MT.Error(index.ToString() + " - ShowBASSError：BASSWASAPI: can't set category");
                     break;
 
-                case (int)BASSError.BASS_ERROR_MP4_NOSTREAM://MP4不可流式播放
+                case BASSError.BASS_ERROR_MP4_NOSTREAM://MP4不可流式播放
                     MT.Error(index.ToString() + " - ShowBASSError：BASS_AAC: non-streamable due to MP4 atom order ('mdat' before 'moov')");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WEBM_NOTAUDIO://WebM不可流式播放
+                case BASSError.BASS_ERROR_WEBM_NOTAUDIO://WebM不可流式播放
                     MT.Error(index.ToString() + " - ShowBASSError：BASSWEBM: non-streamable WebM audio");
                     break;
 
-                case (int)BASSError.BASS_ERROR_WEBM_TRACK://WebM的音轨编号无效
+                case BASSError.BASS_ERROR_WEBM_TRACK://WebM的音轨编号无效
                     MT.Error(index.ToString() + " - ShowBASSError：BASSWEBM: invalid track number");
                     break;
             }

@@ -205,10 +205,10 @@ namespace Avatar.Tests
             Assert.Equal(1, BASSHelper.GetDeviceId());
             BASSHelper.SetDeviceId(99, IntPtr.Zero);
             Assert.Equal(1, BASSHelper.GetDeviceId());
-            Assert.False(BASSHelper.LoadBasic(Path.Combine(ui.Dir, "bass_ape.dll")));
-            Assert.True(BASSHelper.LoadBasic(ui.Wav("plugin.dll", 0)));
+            Assert.False(BASSHelper.LoadPlugin(Path.Combine(ui.Dir, "bass_ape.dll")));
+            Assert.True(BASSHelper.LoadPlugin(ui.Wav("plugin.dll", 0)));
             Assert.False(BASSHelper.ShowBASSError());
-            Assert.False(BASSHelper.LoadBasic(Path.Combine(ui.Dir, "missing.dll")));
+            Assert.False(BASSHelper.LoadPlugin(Path.Combine(ui.Dir, "missing.dll")));
             Assert.True(BASSHelper.ShowBASSError(1));
             Ui.Wait(100);
             Assert.Equal(3, ui.MessageBoxes);
